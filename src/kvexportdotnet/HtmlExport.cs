@@ -26,6 +26,9 @@ namespace com.lorratix.api.export
 			m_tocOptionInfo		= new HtmlTOCOptionInfo();
 			m_extTmpResult		= null;
 			m_kvHtmlWrapper		= new HtmlDotNet();		
+			this.clearTemplateInfo();
+			this.clearOptionInfo();
+			this.clearTOCOptionInfo();
 			}
 
 

@@ -3,7 +3,6 @@ namespace com.lorratix.api.export
 {
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.lorratix.kvjni;
 using java.lang;
 
 
