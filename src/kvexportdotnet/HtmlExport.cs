@@ -2712,7 +2712,7 @@ namespace com.lorratix.api.export
         private System.String getDefaultAnchor(long lExportContext, int 
             nAnchorType, int nAnchorMax, System.String sHTML, int nHTML)
 			{
-			throw new java.lang.UnsatisfiedLinkError(" native method should be Static");
+			return m_kvHtmlWrapper.htmlGetDefaultAnchor(nAnchorType, nAnchorMax, sHTML, nHTML);
 			}
 
 
@@ -2810,7 +2810,7 @@ namespace com.lorratix.api.export
             , long exportContext, int nReserved, object[] templateInfo, object 
             [] optionInfo, object[] tocOptionInfo)
 			{
-			throw new java.lang.UnsatisfiedLinkError(" native method should be Static");
+			return m_kvHtmlWrapper.htmlStartOOPSession(inFile, null, exportDir, nReserved);
 			}
 
 
@@ -2823,7 +2823,7 @@ namespace com.lorratix.api.export
             exportDir, long exportContext, int nReserved, object[] templateInfo, 
             object[] optionInfo, object[] tocOptionInfo)
 			{
-			throw new java.lang.UnsatisfiedLinkError(" native method should be Static");
+			return m_kvHtmlWrapper.htmlStartOOPSession(null, inByteArray, exportDir, nReserved);
 			}
 
 
@@ -2835,7 +2835,7 @@ namespace com.lorratix.api.export
         private void native_endOOPSession(long exportContext, bool 
             bKeepServantAlive)
 			{
-			throw new java.lang.UnsatisfiedLinkError(" native method should be Static");
+			m_kvHtmlWrapper.htmlEndOOPSession(bKeepServantAlive);
 			}
 
 

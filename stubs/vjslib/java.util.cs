@@ -83,9 +83,36 @@ namespace java.util
 
 	public class ResourceBundle
 	{
+		private System.Collections.Generic.Dictionary<System.String, System.String> m_values =
+			new System.Collections.Generic.Dictionary<System.String, System.String>();
+
+		/// Loads baseName.properties (key=value lines, # comments) from the application's
+		/// base directory, else from the current directory.
+		public static ResourceBundle getBundle(System.String baseName)
+		{
+			System.String file = System.IO.Path.Combine(System.AppContext.BaseDirectory, baseName + ".properties");
+			if (!System.IO.File.Exists(file))
+				file = baseName + ".properties";
+			if (!System.IO.File.Exists(file))
+				throw new System.IO.FileNotFoundException("Can't find bundle for base name " + baseName);
+
+			ResourceBundle bundle = new ResourceBundle();
+			foreach (System.String line in System.IO.File.ReadAllLines(file))
+			{
+				int eq = line.IndexOf('=');
+				if (line.TrimStart().StartsWith("#") || eq < 0)
+					continue;
+				bundle.m_values[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).TrimStart();
+			}
+			return bundle;
+		}
+
 		public virtual System.String getString(System.String key)
 		{
-			throw new System.NotImplementedException();
+			System.String value;
+			if (!m_values.TryGetValue(key, out value))
+				throw new System.Collections.Generic.KeyNotFoundException("Can't find resource for key " + key);
+			return value;
 		}
 	}
 }

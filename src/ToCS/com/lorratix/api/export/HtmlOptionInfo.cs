@@ -20,6 +20,7 @@ namespace com.lorratix.api.export
 
 		public HtmlOptionInfo(System.String propertyFile): base(propertyFile)
 		{
+			m_infoBundle = java.util.ResourceBundle.getBundle(propertyFile);
 			System.String temp;
 
 			//// m_supportFontFace

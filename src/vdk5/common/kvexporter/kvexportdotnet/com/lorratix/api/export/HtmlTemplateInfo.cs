@@ -16,6 +16,7 @@ public class  HtmlTemplateInfo : TemplateInfo
 
 	public HtmlTemplateInfo(String propertyFile) : base(propertyFile)
 	{
+		m_infoBundle = java.util.ResourceBundle.getBundle(propertyFile);
 		String boolStr = "";
 
 		m_h2HTML = m_infoBundle.getString("szH2HTML");
