@@ -865,6 +865,7 @@ namespace com.lorratix.api.export
 				formatInfo.setDocumentFormat(extDotNetExtractInfo.m_eAdSFormat);
 				formatInfo.setFormatVersion(extDotNetExtractInfo.m_lAdVersion);
 				extractInfo.setDocFormatInfo(formatInfo);
+				m_extTmpResult = extDotNetExtractInfo.m_outData;
 				}
 
 			if (m_extTmpResult != null)

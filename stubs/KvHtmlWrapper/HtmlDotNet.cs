@@ -1,9 +1,11 @@
 // Plain stand-in for the SDK engine's .NET wrapper (KvHtmlWrapper.HtmlDotNet). The real one drives
 // the SDK's native document filters; this one turns text documents into HTML and tells formats apart
-// by their first bytes. It renders no PDF or Word documents, so their settings change no output.
+// by their first bytes, and opens zip archives as containers whose entries are the subfiles. It renders no PDF or Word documents, so their settings change no output.
 using System;
+using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -26,6 +28,12 @@ namespace KvHtmlWrapper
 		private const int ANCHOR_ANIMATED_GIF	= 9;
 		private const int ANCHOR_JPEG			= 14;
 
+		// Property ids, as Export names them.
+		private const int KVPR_SUBFILE_PARENTINDEX	= -2147483647;
+		private const int KVPR_SUBFILE_TYPE			= -2147483646;
+
+		private const String ISO_8601			= "yyyy-MM-dd'T'HH:mm:ss'Z'";
+
 		// Return codes of htmlConvertToFile.
 		private const int KVERR_SUCCESS			= 0;
 		private const int KVERR_CANCELLED		= 1;
@@ -39,6 +47,17 @@ namespace KvHtmlWrapper
 		private long m_lastSessionId = 0;
 		private long m_oopSession = 0;
 		private int m_lastAnchor = 0;
+		private int m_lastDocId = 0;
+		private Dictionary<int, OpenDocument> m_documents = new Dictionary<int, OpenDocument>();
+
+		/// An open document: its bytes and format, and the zip archive when it is a container.
+		private class OpenDocument
+			{
+			public byte[]				m_data;
+			public AdNetStringDocInfo	m_docInfo;
+			public ZipArchive			m_archive;
+			public ExtNetOpenDocConfig	m_config;
+			}
 
 
 		public virtual sbyte[] htmlConvertToStream(String iniFile, String inFile, String exportDir, int reserved,
@@ -109,7 +128,7 @@ namespace KvHtmlWrapper
 			summary.Add(summaryElem("KV_Int4", "WordCount", words.ToString(), null));
 			if (inFile != null)
 				summary.Add(summaryElem("KV_DateTime", "LastModified", null,
-					File.GetLastWriteTimeUtc(inFile).ToString("yyyy-MM-dd'T'HH:mm:ss'Z'")));
+					File.GetLastWriteTimeUtc(inFile).ToString(ISO_8601)));
 			return summary.ToArray();
 			}
 
@@ -178,44 +197,207 @@ namespace KvHtmlWrapper
 			m_oopSession = 0;
 			m_highlight = null;
 			m_highlightTerms = null;
+			foreach (int docId in new List<int>(m_documents.Keys))
+				extNetCloseDocument(docId);
 			}
 
 
+		/// Opens the file or the bytes: a zip archive as a container of its entries, any other
+		/// input as a document with no subfiles. Returns the document id, 0 when it can't be read.
 		public virtual int extNetOpenDocument(String exportDir, ExtNetOpenDocConfig config, String inFile,
 			sbyte[] inData, int reserved)
 			{
-			throw new NotImplementedException();
+			OpenDocument doc = new OpenDocument();
+			doc.m_config = config;
+			doc.m_data = readInput(inFile, inData);
+			doc.m_docInfo = new AdNetStringDocInfo();
+			detect(doc.m_data, doc.m_docInfo);
+			if (doc.m_docInfo.m_eSFormat == "Zip_Fmt")
+				{
+				try
+					{
+					doc.m_archive = new ZipArchive(new MemoryStream(doc.m_data), ZipArchiveMode.Read);
+					}
+				catch (InvalidDataException)
+					{
+					return 0;
+					}
+				}
+			m_documents[++m_lastDocId] = doc;
+			return m_lastDocId;
 			}
 
 
 		public virtual void extNetCloseDocument(int docId)
 			{
-			throw new NotImplementedException();
+			OpenDocument doc;
+			if (m_documents.Remove(docId, out doc) && doc.m_archive != null)
+				doc.m_archive.Dispose();
 			}
 
 
 		public virtual ExtNetMainFileInfo extGetMainFileInfo(int docId)
 			{
-			throw new NotImplementedException();
+			OpenDocument doc = getDocument(docId);
+			ExtNetMainFileInfo info = new ExtNetMainFileInfo();
+			info.m_numSubFiles = (doc.m_archive == null) ? 0 : doc.m_archive.Entries.Count;
+			info.m_eSAdFormat = doc.m_docInfo.m_eSFormat;
+			info.m_eSAdClass = doc.m_docInfo.m_eSClass;
+			info.m_lAdVersion = doc.m_docInfo.m_lVersion;
+			info.m_lAdAttributes = doc.m_docInfo.m_lAttributes;
+			info.m_charset = doc.m_docInfo.m_eScharSet;
+			info.m_hasContent = (doc.m_archive == null);
+			return info;
 			}
 
 
 		public virtual ExtNetSubFileInfo extGetSubFileInfo(int index, int docId)
 			{
-			throw new NotImplementedException();
+			ZipArchiveEntry entry = getEntry(index, docId);
+			ExtNetSubFileInfo info = new ExtNetSubFileInfo();
+			info.m_subFileName = entry.FullName;
+			info.m_subFileSize = entry.Length;
+			info.m_isFolder = isFolder(entry);
+			info.m_needsExtraction = !info.m_isFolder;
+			byte[] fileTime = new byte[8];
+			BinaryPrimitives.WriteInt64LittleEndian(fileTime, entry.LastWriteTime.ToFileTime());
+			info.m_fileTime = (sbyte[])(Array)fileTime;
+			info.m_parentIndex = parentIndex(entry);
+
+			List<int> children = new List<int>();
+			for (int i = 0; i < entry.Archive.Entries.Count; i++)
+				if (parentIndex(entry.Archive.Entries[i]) == index)
+					children.Add(i);
+			info.m_childArray = (children.Count == 0) ? null : children.ToArray();
+			return info;
 			}
 
 
+		/// Writes the entry to m_filePath, else into m_extractDir under its name; with m_outIsStream
+		/// the bytes come back in m_outData instead.
 		public virtual ExtNetSubFileExtractInfo extNetExtractSubFile(int index, ExtNetSubFileExtractConfig config, int docId)
 			{
-			throw new NotImplementedException();
+			ZipArchiveEntry entry = getEntry(index, docId);
+			byte[] data;
+			using (Stream input = entry.Open())
+				{
+				MemoryStream buffer = new MemoryStream();
+				input.CopyTo(buffer);
+				data = buffer.ToArray();
+				}
+
+			ExtNetSubFileExtractInfo info = new ExtNetSubFileExtractInfo();
+			info.m_fileName = entry.Name;
+			info.m_needsExtraction = !isFolder(entry);
+			AdNetStringDocInfo docInfo = new AdNetStringDocInfo();
+			detect(data, docInfo);
+			info.m_eAdSFormat = docInfo.m_eSFormat;
+			info.m_eAdSClass = docInfo.m_eSClass;
+			info.m_lAdVersion = docInfo.m_lVersion;
+			info.m_lAdAttributes = docInfo.m_lAttributes;
+			if (config.m_outIsStream)
+				{
+				info.m_outData = (sbyte[])(Array)data;
+				return info;
+				}
+
+			String target = (config.m_filePath != null) ? config.m_filePath : Path.Combine(config.m_extractDir, entry.FullName);
+			if (File.Exists(target) && !config.m_overwrite)
+				throw new IOException("The file " + target + " exists already.");
+			if (config.m_createDirectory)
+				Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(target)));
+			File.WriteAllBytes(target, data);
+			info.m_filePath = target;
+			info.m_isFileCreated = true;
+			return info;
 			}
 
 
+		/// With count 0, all that is known of the entry; else the entries named in names, or
+		/// with the ids in ids: what is not known comes back with m_isDataValid false.
 		public virtual ExtNetSubFileMetadata extGetSubFileMetadata(int index, int count, String[] names, int[] ids,
 			ExtNetSubFileMetaConfig config, int docId)
 			{
-			throw new NotImplementedException();
+			ZipArchiveEntry entry = getEntry(index, docId);
+			List<ExtNetMetadataInfo> known = new List<ExtNetMetadataInfo>();
+			known.Add(metadataElem("FileName", 0, "KVMetadata_String", entry.FullName, null));
+			known.Add(metadataElem("FileSize", 0, "KVMetadata_Int4", entry.Length.ToString(), null));
+			known.Add(metadataElem("LastModified", 0, "KVMetadata_DateTime", null,
+				entry.LastWriteTime.UtcDateTime.ToString(ISO_8601)));
+
+			ExtNetSubFileMetadata metadata = new ExtNetSubFileMetadata();
+			metadata.m_metadata = (count == 0) ? known.ToArray() : new ExtNetMetadataInfo[count];
+			for (int i = 0; i < count; i++)
+				{
+				ExtNetMetadataInfo elem = null;
+				if (names != null)
+					elem = known.Find(m => m.m_dataName == names[i]);
+				else if (ids[i] == KVPR_SUBFILE_PARENTINDEX)
+					elem = metadataElem(null, ids[i], "KVMetadata_Int4", parentIndex(entry).ToString(), null);
+				else if (ids[i] == KVPR_SUBFILE_TYPE)
+					elem = metadataElem(null, ids[i], "KVMetadata_Int4", isFolder(entry) ? "1" : "0", null);
+				if (elem == null)
+					{
+					elem = new ExtNetMetadataInfo();
+					elem.m_dataName = (names != null) ? names[i] : null;
+					elem.m_dataID = (ids != null) ? ids[i] : 0;
+					}
+				metadata.m_metadata[i] = elem;
+				}
+			return metadata;
+			}
+
+
+		private OpenDocument getDocument(int docId)
+			{
+			OpenDocument doc;
+			if (!m_documents.TryGetValue(docId, out doc))
+				throw new ArgumentException("Document " + docId + " is not open.");
+			return doc;
+			}
+
+
+		private ZipArchiveEntry getEntry(int index, int docId)
+			{
+			OpenDocument doc = getDocument(docId);
+			int count = (doc.m_archive == null) ? 0 : doc.m_archive.Entries.Count;
+			if (index < 0 || index >= count)
+				throw new ArgumentOutOfRangeException("index", "Subfile " + index + " is out of range: the document has " + count + ".");
+			return doc.m_archive.Entries[index];
+			}
+
+
+		private static bool isFolder(ZipArchiveEntry entry)
+			{
+			return entry.FullName.EndsWith("/");
+			}
+
+
+		/// The index of the folder entry that holds the entry, -1 when the archive lists none.
+		private static int parentIndex(ZipArchiveEntry entry)
+			{
+			String name = entry.FullName.TrimEnd('/');
+			int slash = name.LastIndexOf('/');
+			if (slash < 0)
+				return -1;
+			String parent = name.Substring(0, slash + 1);
+			for (int i = 0; i < entry.Archive.Entries.Count; i++)
+				if (entry.Archive.Entries[i].FullName == parent)
+					return i;
+			return -1;
+			}
+
+
+		private static ExtNetMetadataInfo metadataElem(String name, int id, String type, String value, String dateTime)
+			{
+			ExtNetMetadataInfo elem = new ExtNetMetadataInfo();
+			elem.m_isDataValid = true;
+			elem.m_dataName = name;
+			elem.m_dataID = id;
+			elem.m_dataType = type;
+			elem.m_data = (value == null) ? null : (sbyte[])(Array)Encoding.UTF8.GetBytes(value);
+			elem.m_dateTime = dateTime;
+			return elem;
 			}
 
 

@@ -134,6 +134,7 @@ namespace KvHtmlWrapper
 		public String	m_eAdSClass;
 		public long		m_lAdVersion;
 		public long		m_lAdAttributes;
+		public sbyte[]	m_outData;
 	}
 
 	public class ExtNetSubFileMetaConfig
