@@ -63,7 +63,8 @@ namespace KvHtmlWrapper
 		public virtual sbyte[] htmlConvertToStream(String iniFile, String inFile, String exportDir, int reserved,
 			HtmlIniConfig config, ConfigOptionNet[] configs, TestCallback continueCB)
 			{
-			return (sbyte[])(Array)convert(File.ReadAllBytes(inFile), config, configs, continueCB);
+			return htmlConvertToStream(iniFile, (sbyte[])(Array)File.ReadAllBytes(inFile), exportDir, reserved,
+				config, configs, continueCB);
 			}
 
 
@@ -77,9 +78,8 @@ namespace KvHtmlWrapper
 		public virtual int htmlConvertToFile(String iniFile, String inFile, String outFile, String exportDir, int reserved,
 			HtmlIniConfig config, ConfigOptionNet[] configs, TestCallback continueCB)
 			{
-			m_convertFileList = null;
-			byte[] html = convert(File.ReadAllBytes(inFile), config, configs, continueCB);
-			return writeFile(html, outFile);
+			return htmlConvertToFile(iniFile, (sbyte[])(Array)File.ReadAllBytes(inFile), outFile, exportDir, reserved,
+				config, configs, continueCB);
 			}
 
 
@@ -87,8 +87,7 @@ namespace KvHtmlWrapper
 			HtmlIniConfig config, ConfigOptionNet[] configs, TestCallback continueCB)
 			{
 			m_convertFileList = null;
-			byte[] html = convert((byte[])(Array)inData, config, configs, continueCB);
-			return writeFile(html, outFile);
+			return writeFile(convert((byte[])(Array)inData, config, configs, continueCB), outFile);
 			}
 
 
