@@ -3066,6 +3066,7 @@ namespace com.lorratix.api.export
 							xmlConfigNet[j].m_root			 = xmlConfig[j].getRoot();
 							}
 					
+						config[i].m_configOptionType = docType;
 						config[i].m_configOptionData = xmlConfigNet;
 						}
 					else
