@@ -107,12 +107,6 @@ namespace com.lorratix.api.export
 
 			if (m_inputData != null )
 				{
-				int i = 0;
-
-				configs = this.getConfigOption();
-				if (configs != null)
-					i = configs.Length;
-
 				int lRet = 0;
 				HtmlIniConfig iniConfig;
 
@@ -390,11 +384,8 @@ namespace com.lorratix.api.export
 		public override String getAnchor(CallingContext cc, 
 			int nAnchorType, int nAnchorMax, String sHTML, int nHTML)
 			{
-			HtmlExport export = this;
-			String sAnchor = null;
-			sAnchor = export.getDefaultAnchor (export.m_exportContext, 
+			return getDefaultAnchor (m_exportContext, 
 				nAnchorType, nAnchorMax, sHTML, nHTML);
-			return sAnchor;
 			}
 
 
@@ -521,23 +512,22 @@ namespace com.lorratix.api.export
 
 		public override long startOOPSession()
 			{
-			HtmlExport export = this;
 			long exportId = 0;
 
 			if (m_inputFile != null)
-				exportId = export.native_startFileOOPSession (m_inputFile, 
-					this.getExportDirectory(), export.m_exportContext, 
+				exportId = native_startFileOOPSession (m_inputFile, 
+					this.getExportDirectory(), m_exportContext, 
 					this.getReserved(),
-					export.transformTemplate(),
-					export.transformOption(),
-					export.transformTOCOption());
+					transformTemplate(),
+					transformOption(),
+					transformTOCOption());
 			else if (m_inputData != null)
-				exportId = export.native_startStreamOOPSession (m_inputData, 
-					this.getExportDirectory(), export.m_exportContext,
+				exportId = native_startStreamOOPSession (m_inputData, 
+					this.getExportDirectory(), m_exportContext,
 					this.getReserved(),
-					export.transformTemplate(),
-					export.transformOption(),
-					export.transformTOCOption());
+					transformTemplate(),
+					transformOption(),
+					transformTOCOption());
 			else
 				{
 				throw new ExportException("Export Error: "
@@ -563,8 +553,7 @@ namespace com.lorratix.api.export
 
 		public override void endOOPSession(bool bKeepServantAlive)
 			{
-			HtmlExport export = this;
-			export.native_endOOPSession (export.m_exportContext, bKeepServantAlive);
+			native_endOOPSession (m_exportContext, bKeepServantAlive);
 			}
 
 
@@ -2406,8 +2395,7 @@ namespace com.lorratix.api.export
 
 		private int Boolean2Int(java.lang.Boolean bb)
 			{
-			bool b = true;
-			if (bb.booleanValue () == b)
+			if (bb.booleanValue ())
 				return 1;
 			else
 				return 0;
@@ -2416,23 +2404,21 @@ namespace com.lorratix.api.export
 
 		private object[] transformTemplateNet(int[] lvPass) 
 			{
-			bool b = true;
-			HtmlExport export = this;
 			int iBlockSize = (int)m_templateInfo.getBlockSize().longValue();
 			lvPass[0] = iBlockSize;
-			if (m_templateInfo.getHardPageMakesNewBlock().booleanValue() == b)
+			if (m_templateInfo.getHardPageMakesNewBlock().booleanValue())
 				lvPass[1] = 1;
 			else
 				lvPass[1] = 0;
-			if (m_templateInfo.getPutBlocksInSeparateFiles().booleanValue() == b)
+			if (m_templateInfo.getPutBlocksInSeparateFiles().booleanValue())
 				lvPass[2] = 1;
 			else
 				lvPass[2] = 0;
-			if (m_templateInfo.getTableHTMLForSpreadsheetOnly().booleanValue() == b)
+			if (m_templateInfo.getTableHTMLForSpreadsheetOnly().booleanValue())
 				lvPass[3] = 1;
 			else
 				lvPass[3] = 0;
-			return export.transformTemplate();
+			return transformTemplate();
 			}
 
 
@@ -2496,7 +2482,6 @@ namespace com.lorratix.api.export
 
 		private int[] transformTOCOptionNet(String[] headingType) 
 			{
-			HtmlExport export = this;
 			headingType[0] = m_tocOptionInfo.getHeadingCreateType();
 			HtmlHeadingInfo[] info = m_tocOptionInfo.getHtmlHeadingInfo();
 			int totalSize=2, number_of_headings=0;
@@ -2514,7 +2499,7 @@ namespace com.lorratix.api.export
 			totalSize = totalSize + number_of_headings;
 			int[] data = new int[totalSize];
 			int seq = 2;
-			data[0] = (int)export.Boolean2Int(m_tocOptionInfo.getAllowHeadingsInTables());
+			data[0] = (int)Boolean2Int(m_tocOptionInfo.getAllowHeadingsInTables());
 			if (info != null) 
 				{
 				for (int i = 0; i < heading_info_size; i++) 
@@ -2525,12 +2510,12 @@ namespace com.lorratix.api.export
 						data[seq++] = info[i].getFontSizeMin().intValue() ;
 						data[seq++] = info[i].getMaxParaLen().intValue() ;
 						data[seq++] = info[i].getMinParaLen().intValue() ;
-						data[seq++] = export.Boolean2Int(info[i].getMustBeBold()) ;
-						data[seq++] = export.Boolean2Int(info[i].getMustBeItalic()) ;
-						data[seq++] = export.Boolean2Int(info[i].getMustBeUnderlined()) ;
-						data[seq++] = export.Boolean2Int(info[i].getNoMultiSpaces()) ;
-						data[seq++] = export.Boolean2Int(info[i].getNonZeroIndent() );
-						data[seq++] = export.Boolean2Int(info[i].getNoTabs() );
+						data[seq++] = Boolean2Int(info[i].getMustBeBold()) ;
+						data[seq++] = Boolean2Int(info[i].getMustBeItalic()) ;
+						data[seq++] = Boolean2Int(info[i].getMustBeUnderlined()) ;
+						data[seq++] = Boolean2Int(info[i].getNoMultiSpaces()) ;
+						data[seq++] = Boolean2Int(info[i].getNonZeroIndent() );
+						data[seq++] = Boolean2Int(info[i].getNoTabs() );
 						data[seq++] = info[i].getSpaceAfter().intValue() ;
 						data[seq++] = info[i].getSpaceBefore().intValue() ;
 						} 
@@ -2614,7 +2599,7 @@ namespace com.lorratix.api.export
 						data.addElement(sm.getStyleName());
 						}
 					}
-				if (data.isEmpty() != true)
+				if (!data.isEmpty())
 					return data.toArray();
 				else
 					return null;
@@ -2994,24 +2979,23 @@ namespace com.lorratix.api.export
 		#region Dot Net method
 		private HtmlIniConfig convertToIniNetConfig()
 			{
-			HtmlExport export = this;
 			HtmlIniConfig config = new HtmlIniConfig();
 			int[] tempPass = new int[5];
-			config.pTemplateInfo = export.transformTemplateNet(tempPass);
+			config.pTemplateInfo = transformTemplateNet(tempPass);
 			config.plvTempPass = tempPass;
 			int[] optPass = new int[38];
-			config.pOpInfo = export.transformOptionNet(optPass);
+			config.pOpInfo = transformOptionNet(optPass);
 			config.lvOptionPass = optPass;
 
 			String[] tocOptionType = new String[2];
-			config.pTocInfo = export.transformTOCOptionNet(tocOptionType);
+			config.pTocInfo = transformTOCOptionNet(tocOptionType);
 			config.tocHeadingType = tocOptionType;
 
-			int nLen = export.getStyleMappingLen();
+			int nLen = getStyleMappingLen();
 			if (nLen <= 0)
 				nLen=1;
 			int[] mapFlagArray = new int[nLen];
-			config.pStyleMapInfo = export.transformStyleMapping(mapFlagArray);
+			config.pStyleMapInfo = transformStyleMapping(mapFlagArray);
 			config.mapFlagArray = mapFlagArray;
 			return config;
 			}
@@ -3039,8 +3023,7 @@ namespace com.lorratix.api.export
 
 					if (docType == 128)
 						{
-						Object				objConfig = configs[i].getConfigOptionData();
-						Object[]			obj = (Object[])objConfig;
+						Object[]			obj = (Object[])configs[i].getConfigOptionData();
 
 						XMLConfigSet[]		xmlConfig = new XMLConfigSet[obj.Length];
 						for (int ci=0;ci<obj.Length;ci++)

@@ -14,45 +14,44 @@ namespace com.lorratix.api.export
 		{
 		private object[] transformOptionNet(int[] lvPass) 
 			{
-			HtmlExport export = this;
 			int seq = 0;
 			java.lang.Integer[] fontSizeMap = m_optionInfo.getFontSizeMap();
 			java.lang.Long maxMemory = m_optionInfo.getMaximumMemoryUsage();
 			java.lang.Byte redact = m_optionInfo.getRedact();
 			java.lang.Byte replaceChar = m_optionInfo.getReplaceCharacter();
 			lvPass[seq++] = m_optionInfo.getCompressionQuality().intValue();
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getDisplayRelativeFontSize());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getEnableEmptyRows());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getDisplayRelativeFontSize());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getEnableEmptyRows());
 			for (int i = 0; i < 7; i++)
 				lvPass[seq++] = (fontSizeMap == null) ? 0 : fontSizeMap[i].intValue();
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getForceOutputCharSet());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getForceSourceCharSet());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getGenerateURLs());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getForceOutputCharSet());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getForceSourceCharSet());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getGenerateURLs());
 			lvPass[seq++] = (maxMemory == null) ? 0 : (int)maxMemory.longValue();
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getNbspEmptyCells());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getNoPictures());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getRasterizeFiles());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getNbspEmptyCells());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getNoPictures());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getRasterizeFiles());
 			lvPass[seq++] = (redact == null) ? 0 : redact.byteValue();
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getRemoveEmptyColumns());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getRemoveEmptyRows());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getRemoveFileNameSpaces());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getRemoveEmptyColumns());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getRemoveEmptyRows());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getRemoveFileNameSpaces());
 			lvPass[seq++] = (replaceChar == null) ? 0 : replaceChar.byteValue();
 			lvPass[seq++] = m_optionInfo.getRowsBeforeSplit().intValue();
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getSupportCellSpan());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getSupportColumnHeadings());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getSupportColumnWidth());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getSupportFontFace());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getSupportRFC1942cols());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getSupportRowHeadings());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getSupportRowSpan());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getSupportUserFontSizeMapping());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getSupportCellSpan());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getSupportColumnHeadings());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getSupportColumnWidth());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getSupportFontFace());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getSupportRFC1942cols());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getSupportRowHeadings());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getSupportRowSpan());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getSupportUserFontSizeMapping());
 			lvPass[seq++] = m_optionInfo.getTableBorderWidth().intValue();
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getTabsToTables());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getUseDocumentColors());
-			lvPass[seq++] = export.Boolean2Int(m_optionInfo.getUseDocumentFontInfo());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getTabsToTables());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getUseDocumentColors());
+			lvPass[seq++] = Boolean2Int(m_optionInfo.getUseDocumentFontInfo());
 			lvPass[seq++] = m_optionInfo.getVectorToRasterXRes().intValue();
 			lvPass[seq++] = m_optionInfo.getVectorToRasterYRes().intValue();
-			return export.transformOption();
+			return transformOption();
 			}
 
 

@@ -30,17 +30,13 @@ public class  HtmlHighlight
 
 	public virtual void setTermCharSet(String s)  //throws ExportException
 	{
-		bool valid = true;
-        HtmlHighlight c = this;
 		if (StringImpl.compareTo(s, "") == 0)
 		{
 			m_charSet = "KVCS_UNKNOWN";
 		}
 		else
 		{
-			valid = c.validateCharset(s);
-
-			if (valid != true)
+			if (!validateCharset(s))
 				throw new ExportException("Invalid character set type for output.");
 
 			m_charSet = s;

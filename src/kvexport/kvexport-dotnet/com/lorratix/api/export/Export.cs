@@ -329,12 +329,11 @@ namespace com.lorratix.api.export
 
 		public virtual void  setInputSource(String inFile)
 		{
-			bool success = true;
 			m_inputFile = null;
 			if (inFile != null)
 			{
 				java.io.File file = new java.io.File(inFile);
-				if (file.isFile() == success)
+				if (file.isFile())
 				{
 					m_inputFile = inFile;
 				}
@@ -359,9 +358,8 @@ namespace com.lorratix.api.export
 
 		public virtual void  setExportDirectory(String directory)
 		{
-			bool success = true;
 			java.io.File dir = new java.io.File(directory);
-			if (dir.isDirectory() == success)
+			if (dir.isDirectory())
 			{
 				m_exportDirectory = directory;
 			}
@@ -380,9 +378,8 @@ namespace com.lorratix.api.export
 
 		public virtual void  setIniFileName(String iniFileName)
 		{
-			bool success = true;
 			java.io.File file = new java.io.File(iniFileName);
-			if (file.isFile() == success)
+			if (file.isFile())
 			{
 				m_iniFileName = iniFileName;
 				processIniFile(iniFileName);
@@ -450,9 +447,7 @@ namespace com.lorratix.api.export
 
 		public virtual ConfigOption[] getConfigOption()
 		{
-			bool success = true;
-
-			if (m_configOptions.isEmpty() == success)
+			if (m_configOptions.isEmpty())
 			{
 				return null;
 			}
@@ -460,7 +455,7 @@ namespace com.lorratix.api.export
 			int index_Renamed = 0;
 			java.util.Enumeration config_enum = m_configOptions.elements();
 			ConfigOption[] configBuff = new ConfigOption[m_configOptions.size()];
-			while (config_enum.hasMoreElements() == success)
+			while (config_enum.hasMoreElements())
 			{
 				configBuff[index_Renamed++] = (ConfigOption) config_enum.nextElement();
 			}

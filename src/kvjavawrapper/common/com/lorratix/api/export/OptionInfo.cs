@@ -159,15 +159,13 @@ namespace com.lorratix.api.export
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/lorratix/api/export/ExportException;")]
 		public virtual void  setOutputCharSet(string s)
 		{
-			System.Boolean ret = true;
-			OptionInfo optInfo = this;
 			if (s.CompareTo("") == 0)
 			{
 				this.m_outputCharSet = "KVCS_UNKNOWN";
 			}
 			else
 			{
-				if (optInfo.validateCharset(s) != ret)
+				if (!validateCharset(s))
 				{
 					throw new com.lorratix.api.export.ExportException("Invalid character set type for output.");
 				}
@@ -222,16 +220,13 @@ namespace com.lorratix.api.export
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/lorratix/api/export/ExportException;")]
 		public virtual void  setSourceCharSet(string s)
 		{
-			System.Boolean ret = true;
-			OptionInfo optInfo = this;
-
 			if (s.CompareTo("") == 0)
 			{
 				this.m_sourceCharSet = "KVCS_UNKNOWN";
 			}
 			else
 			{
-				if (optInfo.validateCharset(s) != ret)
+				if (!validateCharset(s))
 				{
 					throw new com.lorratix.api.export.ExportException("Invalid character set type for source.");
 				}
@@ -287,9 +282,7 @@ namespace com.lorratix.api.export
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/lorratix/api/export/ExportException;")]
 		public virtual void  setOutputLanguageID(string s)
 		{
-			System.Boolean ret = true;
-			OptionInfo optInfo = this;
-			if (optInfo.validateLanguageID(s) != ret)
+			if (!validateLanguageID(s))
 			{
 				throw new com.lorratix.api.export.ExportException("Invalid Language ID type.");
 			}
