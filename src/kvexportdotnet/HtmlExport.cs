@@ -1107,8 +1107,8 @@ namespace com.lorratix.api.export
 					} 
 				else 
 					{
-					type  = readValue.Substring(0, iEqPos - 0);
-					value = readValue.Substring(iEqPos + 1, readValue.Length - (iEqPos + 1) - 0);
+					type  = readValue.Substring(0, iEqPos);
+					value = readValue.Substring(iEqPos + 1);
 
 					switch (readProfile) 
 						{
@@ -1408,8 +1408,8 @@ namespace com.lorratix.api.export
 									iPos = myValue.IndexOf(",");
 									if (iPos != -1)
 										{
-										sSize = myValue.Substring(0, (iPos) - (0));
-										myValue = myValue.Substring((iPos + 1), myValue.Length - (iPos + 1) - 0);
+										sSize = myValue.Substring(0, iPos);
+										myValue = myValue.Substring(iPos + 1);
 										fsmap[i] = new java.lang.Integer(sSize);
 										}
 									else
@@ -1760,8 +1760,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 											{
-											String str2 = str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2 = str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											m_tocOptionInfo.getHtmlHeadingInfo(i).setMinParaLen(new java.lang.Integer(str2));
 											} 
 										else 
@@ -1787,8 +1787,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 											{
-											String str2 = str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2 = str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											m_tocOptionInfo.getHtmlHeadingInfo(i).setMaxParaLen(new java.lang.Integer(str2));
 											} 
 										else 
@@ -1814,8 +1814,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 											{
-											String str2 = str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2 = str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											m_tocOptionInfo.getHtmlHeadingInfo(i).setFontSizeMin(new java.lang.Integer(str2));
 											} 
 										else 
@@ -1841,8 +1841,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 											{
-											String str2=str.Substring(0, (iPos) - (0));
-											str= str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2=str.Substring(0, iPos);
+											str= str.Substring(iPos + 1);
 											m_tocOptionInfo.getHtmlHeadingInfo(i).setFontSizeMax(new java.lang.Integer(str2));
 											} 
 										else 
@@ -1866,8 +1866,8 @@ namespace com.lorratix.api.export
 									iPos = str.IndexOf(",");
 									if (iPos != -1) 
 										{
-										String str2 = str.Substring(0, (iPos) - (0));
-										str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+										String str2 = str.Substring(0, iPos);
+										str = str.Substring(iPos + 1);
 										if (str2.Equals("TRUE", StringComparison.OrdinalIgnoreCase)) 
 											{
 											m_tocOptionInfo.getHtmlHeadingInfo(i).setMustBeBold(new java.lang.Boolean(true));
@@ -1904,8 +1904,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 										{
-											String str2 = str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2 = str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											if (str2.Equals("TRUE", StringComparison.OrdinalIgnoreCase)) 
 											{
 												m_tocOptionInfo.getHtmlHeadingInfo(i).setMustBeItalic(new java.lang.Boolean(true));
@@ -1943,8 +1943,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 										{
-											String str2 = str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2 = str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											if (str2.Equals("TRUE", StringComparison.OrdinalIgnoreCase)) 
 											{
 												m_tocOptionInfo.getHtmlHeadingInfo(i).setMustBeUnderlined(new java.lang.Boolean(true));
@@ -1982,8 +1982,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 										{
-											String str2 = str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2 = str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											if (str2.Equals("TRUE", StringComparison.OrdinalIgnoreCase)) 
 											{
 												m_tocOptionInfo.getHtmlHeadingInfo(i).setNonZeroIndent(new java.lang.Boolean(true));
@@ -2021,8 +2021,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 										{
-											String str2= str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2= str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											if (str2.Equals("TRUE", StringComparison.OrdinalIgnoreCase)) 
 											{
 												m_tocOptionInfo.getHtmlHeadingInfo(i).setNoTabs(new java.lang.Boolean(true));
@@ -2060,8 +2060,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 										{
-											String str2 = str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2 = str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											if (str2.Equals("TRUE", StringComparison.OrdinalIgnoreCase)) 
 											{
 												m_tocOptionInfo.getHtmlHeadingInfo(i).setNoMultiSpaces(new java.lang.Boolean(true));
@@ -2100,8 +2100,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 											{
-											String str2 = str.Substring(0, (iPos) - (0));
-											str = str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2 = str.Substring(0, iPos);
+											str = str.Substring(iPos + 1);
 											m_tocOptionInfo.getHtmlHeadingInfo(i).setSpaceBefore(new java.lang.Integer(str2));
 
 											} 
@@ -2127,8 +2127,8 @@ namespace com.lorratix.api.export
 										iPos = str.IndexOf(",");
 										if (iPos != -1) 
 											{
-											String str2= str.Substring(0, (iPos) - (0));
-											str= str.Substring((iPos + 1), str.Length - (iPos + 1) - 0);
+											String str2= str.Substring(0, iPos);
+											str= str.Substring(iPos + 1);
 											m_tocOptionInfo.getHtmlHeadingInfo(i).setSpaceAfter(new java.lang.Integer(str2));
 
 											} 
@@ -2499,7 +2499,7 @@ namespace com.lorratix.api.export
 			totalSize = totalSize + number_of_headings;
 			int[] data = new int[totalSize];
 			int seq = 2;
-			data[0] = (int)Boolean2Int(m_tocOptionInfo.getAllowHeadingsInTables());
+			data[0] = Boolean2Int(m_tocOptionInfo.getAllowHeadingsInTables());
 			if (info != null) 
 				{
 				for (int i = 0; i < heading_info_size; i++) 

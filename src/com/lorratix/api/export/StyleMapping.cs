@@ -55,29 +55,29 @@ public class  StyleMapping
 
 	public virtual String getProcessFlag()
 	{
-		if ((m_processFlags.longValue() & (long)(KVSTYLE_PRE)) == (long)(KVSTYLE_PRE))
+		if ((m_processFlags.longValue() & KVSTYLE_PRE) == KVSTYLE_PRE)
 			return "KVSTYLE_PRE";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_HEADING1)) == (long)(KVSTYLE_HEADING1))
+		else if ((m_processFlags.longValue() & KVSTYLE_HEADING1) == KVSTYLE_HEADING1)
 			return "KVSTYLE_HEADING1";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_HEADING2)) == (long)(KVSTYLE_HEADING2))
+		else if ((m_processFlags.longValue() & KVSTYLE_HEADING2) == KVSTYLE_HEADING2)
 			return "KVSTYLE_HEADING2";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_HEADING3)) == (long)(KVSTYLE_HEADING3))
+		else if ((m_processFlags.longValue() & KVSTYLE_HEADING3) == KVSTYLE_HEADING3)
 			return "KVSTYLE_HEADING3";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_HEADING4)) == (long)(KVSTYLE_HEADING4))
+		else if ((m_processFlags.longValue() & KVSTYLE_HEADING4) == KVSTYLE_HEADING4)
 			return "KVSTYLE_HEADING4";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_HEADING5)) == (long)(KVSTYLE_HEADING5))
+		else if ((m_processFlags.longValue() & KVSTYLE_HEADING5) == KVSTYLE_HEADING5)
 			return "KVSTYLE_HEADING5";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_HEADING6)) == (long)(KVSTYLE_HEADING6))
+		else if ((m_processFlags.longValue() & KVSTYLE_HEADING6) == KVSTYLE_HEADING6)
 			return "KVSTYLE_HEADING6";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_ORDERLIST)) == (long)(KVSTYLE_ORDERLIST))
+		else if ((m_processFlags.longValue() & KVSTYLE_ORDERLIST) == KVSTYLE_ORDERLIST)
 			return "KVSTYLE_ORDERLIST";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_UNORDEREDLIST)) == (long)(KVSTYLE_UNORDEREDLIST))
+		else if ((m_processFlags.longValue() & KVSTYLE_UNORDEREDLIST) == KVSTYLE_UNORDEREDLIST)
 			return "KVSTYLE_UNORDEREDLIST";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_DELETECONTENT)) == (long)(KVSTYLE_DELETECONTENT))
+		else if ((m_processFlags.longValue() & KVSTYLE_DELETECONTENT) == KVSTYLE_DELETECONTENT)
 			return "KVSTYLE_DELETECONTENT";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_ONCONSECUTIVEPARAGRAPHS)) == (long)(KVSTYLE_ONCONSECUTIVEPARAGRAPHS))
+		else if ((m_processFlags.longValue() & KVSTYLE_ONCONSECUTIVEPARAGRAPHS) == KVSTYLE_ONCONSECUTIVEPARAGRAPHS)
 			return "KVSTYLE_ONCONSECUTIVEPARAGRAPHS";
-		else if ((m_processFlags.longValue() & (long)(KVSTYLE_REDACT)) == (long)(KVSTYLE_REDACT))
+		else if ((m_processFlags.longValue() & KVSTYLE_REDACT) == KVSTYLE_REDACT)
 			return "KVSTYLE_REDACT";
 		else
 			return null;
@@ -87,29 +87,29 @@ public class  StyleMapping
 	{
 		    //throws ExportException
 		if (StringImpl.compareTo(s, "KVSTYLE_PRE") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_PRE));
+			m_processFlags = new java.lang.Long(KVSTYLE_PRE);
 		else if (StringImpl.compareTo(s, "KVSTYLE_HEADING1") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_HEADING1));
+			m_processFlags = new java.lang.Long(KVSTYLE_HEADING1);
 		else if (StringImpl.compareTo(s, "KVSTYLE_HEADING2") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_HEADING2));
+			m_processFlags = new java.lang.Long(KVSTYLE_HEADING2);
 		else if (StringImpl.compareTo(s, "KVSTYLE_HEADING3") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_HEADING3));
+			m_processFlags = new java.lang.Long(KVSTYLE_HEADING3);
 		else if (StringImpl.compareTo(s, "KVSTYLE_HEADING4") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_HEADING4));
+			m_processFlags = new java.lang.Long(KVSTYLE_HEADING4);
 		else if (StringImpl.compareTo(s, "KVSTYLE_HEADING5") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_HEADING5));
+			m_processFlags = new java.lang.Long(KVSTYLE_HEADING5);
 		else if (StringImpl.compareTo(s, "KVSTYLE_HEADING6") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_HEADING6));
+			m_processFlags = new java.lang.Long(KVSTYLE_HEADING6);
 		else if (StringImpl.compareTo(s, "KVSTYLE_ORDERLIST") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_ORDERLIST));
+			m_processFlags = new java.lang.Long(KVSTYLE_ORDERLIST);
 		else if (StringImpl.compareTo(s, "KVSTYLE_UNORDEREDLIST") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_UNORDEREDLIST));
+			m_processFlags = new java.lang.Long(KVSTYLE_UNORDEREDLIST);
 		else if (StringImpl.compareTo(s, "KVSTYLE_DELETECONTENT") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_DELETECONTENT));
+			m_processFlags = new java.lang.Long(KVSTYLE_DELETECONTENT);
 		else if (StringImpl.compareTo(s, "KVSTYLE_ONCONSECUTIVEPARAGRAPHS") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_ONCONSECUTIVEPARAGRAPHS));
+			m_processFlags = new java.lang.Long(KVSTYLE_ONCONSECUTIVEPARAGRAPHS);
 		else if (StringImpl.compareTo(s, "KVSTYLE_REDACT") == 0)
-			m_processFlags = new java.lang.Long((long)(KVSTYLE_REDACT));
+			m_processFlags = new java.lang.Long(KVSTYLE_REDACT);
 		else if (StringImpl.compareTo(s, "KVSTYLE_DEFAULT") == 0)
 			m_processFlags = new java.lang.Long(0L);
 		else

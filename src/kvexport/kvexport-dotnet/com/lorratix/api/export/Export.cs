@@ -29,8 +29,8 @@ namespace com.lorratix.api.export
 		public const int KVPR_CONVERSATION_TOPIC = 7340062;
 		public const int KVPR_CONVERSATION_INDEX =	7405826;
 		public const int KVPR_HASATTACH	= 236650507;
-		public const int KVPR_SUBFILE_PARENTINDEX = unchecked((int)(-2147483647));
-		public const int KVPR_SUBFILE_TYPE = unchecked((int)(-2147483646));
+		public const int KVPR_SUBFILE_PARENTINDEX = -2147483647;
+		public const int KVPR_SUBFILE_TYPE = -2147483646;
 
 		public const int PDF_LOGICAL_ORDER_RAW = 0;
 		public const int PDF_LOGICAL_ORDER_LTR = 1;
