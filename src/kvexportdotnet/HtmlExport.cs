@@ -573,10 +573,10 @@ namespace com.lorratix.api.export
 			{
 			switch (orderFlag)
 				{
-				case 3:
-				case 1:			
-				case 0:
-				case 2:
+				case PDF_LOGICAL_ORDER_AUTO:
+				case PDF_LOGICAL_ORDER_LTR:			
+				case PDF_LOGICAL_ORDER_RAW:
+				case PDF_LOGICAL_ORDER_RTL:
 					if (this.getExportDirectory() == null)
 						{
 						throw new ExportException("Export directory is not set.");
@@ -2256,8 +2256,8 @@ namespace com.lorratix.api.export
 			if (opType == CFG_SETHIFIPDF
 				|| opType == CFG_SETTEXTROTATE
 				|| opType == CFG_SUPPRESSTOCPRINTIMAGE
-				|| opType == 128
-				|| opType == 64
+				|| opType == CFG_SETXMLCONFIGINFO
+				|| opType == CFG_SETTEMPDIRECTORY
 				|| opType == CFG_DELSOFTHYPHEN
 				)
 				{
@@ -3021,7 +3021,7 @@ namespace com.lorratix.api.export
 					docType = configs[i].getConfigOptionType();
 					config[i] = new ConfigOptionNet();
 
-					if (docType == 128)
+					if (docType == CFG_SETXMLCONFIGINFO)
 						{
 						Object[]			obj = (Object[])configs[i].getConfigOptionData();
 

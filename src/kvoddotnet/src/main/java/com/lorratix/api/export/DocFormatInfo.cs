@@ -50,7 +50,7 @@ namespace com.lorratix.api.export
 		
 		virtual public bool isEncrypted()
 		{
-			if ((m_documentAttributes & 1L) == 1L)
+			if ((m_documentAttributes & DOCATTRIBUTES_ENCRYPTED) == DOCATTRIBUTES_ENCRYPTED)
 				return true;
 			else
 				return false;
@@ -63,7 +63,7 @@ namespace com.lorratix.api.export
 		
 		virtual public bool isMacBinaryEncoded()
 		{
-			if ((m_documentAttributes & 2L) == 2L)
+			if ((m_documentAttributes & DOCATTRIBUTES_MACBINARYENCODED) == DOCATTRIBUTES_MACBINARYENCODED)
 				return true;
 			else
 				return false;
@@ -71,7 +71,7 @@ namespace com.lorratix.api.export
 		
 		virtual public bool isAppleSingleEncoded()
 		{
-			if ((m_documentAttributes & 4L) == 4L)
+			if ((m_documentAttributes & DOCATTRIBUTES_APPLESINGLEENCODED) == DOCATTRIBUTES_APPLESINGLEENCODED)
 				return true;
 			else
 				return false;
@@ -79,7 +79,7 @@ namespace com.lorratix.api.export
 		
 		virtual public bool isAppleDoubleEncoded()
 		{
-			if ((m_documentAttributes & 8L) == 8L)
+			if ((m_documentAttributes & DOCATTRIBUTES_APPLEDOUBLEENCODED) == DOCATTRIBUTES_APPLEDOUBLEENCODED)
 				return true;
 			else
 				return false;
@@ -87,7 +87,7 @@ namespace com.lorratix.api.export
 		
 		virtual public bool isWangGDLencoded()
 		{
-			if ((m_documentAttributes & 16L) == 16L)
+			if ((m_documentAttributes & DOCATTRIBUTES_WANGGDLENCODED) == DOCATTRIBUTES_WANGGDLENCODED)
 				return true;
 			else
 				return false;
