@@ -1065,7 +1065,7 @@ namespace com.lorratix.api.export
 			String					value;
 			int						iEqPos			= 0;
 			int						readProfile		= 0;
-			int						iHeading		= 0;
+			int						iStyle		= 0;
 			int						styleNum		= 0;
 			iniFile		= new java.io.FileReader(iniFileName);
 			reader		= new java.io.BufferedReader(iniFile);
@@ -2180,15 +2180,15 @@ namespace com.lorratix.api.export
 								}
 							else if (type.Equals("StyleName", StringComparison.OrdinalIgnoreCase))
 								{
-								getStyleMapping(iHeading).setStyleName(value);
+								getStyleMapping(iStyle).setStyleName(value);
 								}
 							else if (type.Equals("MarkUpStart", StringComparison.OrdinalIgnoreCase))
 								{
-								getStyleMapping(iHeading).setMarkupStart(value);
+								getStyleMapping(iStyle).setMarkupStart(value);
 								}
 							else if (type.Equals("MarkUpEnd", StringComparison.OrdinalIgnoreCase))
 								{
-								getStyleMapping(iHeading).setMarkupEnd(value);
+								getStyleMapping(iStyle).setMarkupEnd(value);
 								}
 							else if (type.Equals("Flags", StringComparison.OrdinalIgnoreCase))
 								{
@@ -2196,7 +2196,7 @@ namespace com.lorratix.api.export
 									{
 									if (value.StartsWith("K"))
 										{
-										getStyleMapping(iHeading).setProcessFlag(value);
+										getStyleMapping(iStyle).setProcessFlag(value);
 										}
 									else
 										{
@@ -2233,9 +2233,9 @@ namespace com.lorratix.api.export
 											default:						sFlag = STYLE_DEFAULT;
 												break;
 											}
-										getStyleMapping(iHeading).setProcessFlag(sFlag);
+										getStyleMapping(iStyle).setProcessFlag(sFlag);
 										}
-									iHeading++;
+									iStyle++;
 									}
 								}
 							break;
@@ -3009,7 +3009,7 @@ namespace com.lorratix.api.export
 				{
 				int		sizeOption = configs.Length;
 				int		size = 0;
-				int		docType = 0;
+				int		optionType = 0;
 			
 				config = new ConfigOptionNet[sizeOption];
 
@@ -3018,10 +3018,10 @@ namespace com.lorratix.api.export
 					if (configs[i] == null)
 						continue;
 
-					docType = configs[i].getConfigOptionType();
+					optionType = configs[i].getConfigOptionType();
 					config[i] = new ConfigOptionNet();
 
-					if (docType == CFG_SETXMLCONFIGINFO)
+					if (optionType == CFG_SETXMLCONFIGINFO)
 						{
 						Object[]			obj = (Object[])configs[i].getConfigOptionData();
 
@@ -3049,12 +3049,12 @@ namespace com.lorratix.api.export
 							xmlConfigNet[j].m_root			 = xmlConfig[j].getRoot();
 							}
 					
-						config[i].m_configOptionType = docType;
+						config[i].m_configOptionType = optionType;
 						config[i].m_configOptionData = xmlConfigNet;
 						}
 					else
 						{
-						config[i].m_configOptionType = docType;
+						config[i].m_configOptionType = optionType;
 						config[i].m_configOptionValue= configs[i].getConfigOptionValue();
 						config[i].m_configOptionData = configs[i].getConfigOptionData();
 						}

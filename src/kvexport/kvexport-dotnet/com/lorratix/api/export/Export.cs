@@ -253,7 +253,7 @@ namespace com.lorratix.api.export
 		private CallingContext m_callingContext = null;
 
 		[NonSerialized]
-		public long	m_exportContext = new long();
+		public long	m_exportContext = 0;
 
 		[NonSerialized]
 		private int m_reserved = 0;
@@ -303,7 +303,7 @@ namespace com.lorratix.api.export
 			m_inputData = null;
 			if (input != null)
 			{
-				java.io.ByteArrayOutputStream out_Renamed = new java.io.ByteArrayOutputStream();
+				java.io.ByteArrayOutputStream bout = new java.io.ByteArrayOutputStream();
 				sbyte[] buffer;
 				int read;
 				
@@ -311,12 +311,12 @@ namespace com.lorratix.api.export
 				read = input.read(buffer, 0, READ_SIZE_BYTES);
 				while (read != END_MARKER)
 				{
-					out_Renamed.write(buffer, 0, read);
+					bout.write(buffer, 0, read);
 					read = input.read(buffer, 0, READ_SIZE_BYTES);
 				}
-				m_inputData = out_Renamed.toByteArray();
-				out_Renamed.close();
-				out_Renamed = null;
+				m_inputData = bout.toByteArray();
+				bout.close();
+				bout = null;
                 buffer = null;
 			}
 			
@@ -452,12 +452,12 @@ namespace com.lorratix.api.export
 				return null;
 			}
 			
-			int index_Renamed = 0;
+			int index = 0;
 			java.util.Enumeration config_enum = m_configOptions.elements();
 			ConfigOption[] configBuff = new ConfigOption[m_configOptions.size()];
 			while (config_enum.hasMoreElements())
 			{
-				configBuff[index_Renamed++] = (ConfigOption) config_enum.nextElement();
+				configBuff[index++] = (ConfigOption) config_enum.nextElement();
 			}
 			return configBuff;
 		}
