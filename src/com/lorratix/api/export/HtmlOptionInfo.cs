@@ -166,7 +166,7 @@ namespace com.lorratix.api.export
 		public override void setOutputRasterGraphicType(System.String s)
 		{
 			// Validate the new value before setting it
-			if (true != validateGraphicType(s))
+			if (!validateGraphicType(s))
 				throw(new ExportException("Invalid graphic type."));
 
 			base.setOutputRasterGraphicType(s);
@@ -175,7 +175,7 @@ namespace com.lorratix.api.export
 		public override void setOutputVectorGraphicType(System.String s)
 		{
 			// Validate the new value before setting it
-			if (true != validateGraphicType(s))
+			if (!validateGraphicType(s))
 				throw(new ExportException("Invalid graphic type."));
 
 			base.setOutputVectorGraphicType(s);
