@@ -113,6 +113,10 @@ namespace tests
 
 			export.convert(write("in.txt", DOC), path("out.html"));
 			Assert.Contains(BODY, File.ReadAllText(path("out.html")));
+
+			String bad = write("bad.ini", "[KVHTMLOptionsEx]\nnTableBorderWidth=wide\n");
+			Assert.Throws<FormatException>(() => export.setIniFileName(bad));
+			File.Open(bad, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 		}
 	}
 }

@@ -1079,6 +1079,8 @@ namespace com.lorratix.api.export
 			this.clearOptionInfo();
 			this.clearTOCOptionInfo();
 
+			try
+				{
 			while ((readValue = reader.readLine()) != null) 
 				{
 				iEqPos = readValue.IndexOf("=");
@@ -2242,9 +2244,12 @@ namespace com.lorratix.api.export
 						} // end of switch
 					} // end of else
 				} // end of while
-
-			reader.close();
-			iniFile.close();
+				}
+			finally
+				{
+				reader.close();
+				iniFile.close();
+				}
 			} // end of processIniFile
 
 
