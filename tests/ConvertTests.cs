@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using com.lorratix.api.export;
 using Xunit;
 
@@ -59,6 +60,11 @@ namespace tests
 			byte[] html = File.ReadAllBytes(path("out.html"));
 			Assert.Equal("<html><head></head><body><p>caf\u00e9</p>\n</body></html>", System.Text.Encoding.Latin1.GetString(html));
 			Assert.Single(html, b => b > 0x7F);
+
+			export.getOptionInfo().setOutputCharSet(null);
+			export.getOptionInfo().setSourceCharSet(null);
+			export.convert(path("in.txt"), path("out.html"));
+			Assert.Equal(2, File.ReadAllBytes(path("out.html")).Count(b => b > 0x7F));
 		}
 
 		[Fact]

@@ -75,6 +75,11 @@ namespace tests
 
 			export.setHighlight(highlight("cat", true));
 			Assert.Contains("<p>Cat &amp; <mark>cat</mark></p>", convert(export, "Cat & cat"));
+
+			HtmlHighlight noCharSet = highlight("cat", true);
+			noCharSet.setTermCharSet(null);
+			export.setHighlight(noCharSet);
+			Assert.Contains("<p>Cat &amp; <mark>cat</mark></p>", convert(export, "Cat & cat"));
 		}
 
 		[Fact]

@@ -30,7 +30,7 @@ public class  HtmlHighlight
 
 	public virtual void setTermCharSet(String s)  //throws ExportException
 	{
-		if (StringImpl.compareTo(s, "") == 0)
+		if (s == null || StringImpl.compareTo(s, "") == 0)
 		{
 			m_charSet = "KVCS_UNKNOWN";
 		}

@@ -159,7 +159,7 @@ namespace com.lorratix.api.export
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/lorratix/api/export/ExportException;")]
 		public virtual void  setOutputCharSet(string s)
 		{
-			if (s.CompareTo("") == 0)
+			if (s == null || s.CompareTo("") == 0)
 			{
 				this.m_outputCharSet = "KVCS_UNKNOWN";
 			}
@@ -220,7 +220,7 @@ namespace com.lorratix.api.export
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/lorratix/api/export/ExportException;")]
 		public virtual void  setSourceCharSet(string s)
 		{
-			if (s.CompareTo("") == 0)
+			if (s == null || s.CompareTo("") == 0)
 			{
 				this.m_sourceCharSet = "KVCS_UNKNOWN";
 			}
